@@ -183,7 +183,7 @@ namespace 捷豹系列软件下载更新
         {
             try
             {
-                string root = Path.GetFullPath(baseFolder).TrimEnd('\\') + @"\";
+                string root = Path.GetFullPath(baseFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 string full = Path.GetFullPath(path);
                 return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
             }
