@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # 生成全部程序，需要时启动 Xvfb 和替身服务器（结束时停止自己启动的），然后：
 #   bash run.sh test                          运行全部测试
+#   bash run.sh platform                      运行软件运行平台（使用本机的替身服务器）
 #   bash run.sh download 地址 目标目录 软件名称 清单文件   单独运行下载器（清单文件放在下载器旁边）
 set -eu
 cd "$(dirname "$0")"
@@ -23,6 +24,11 @@ case "${1:-test}" in
     sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' /tmp/测试结果.txt |
       while read -r total errors failed; do echo; echo "$((total - errors - failed)) passed, $((errors + failed)) failed"; done
     exit $status ;;
+  platform)
+    cd 002_part/bin/Debug/net48
+    [ -f User.dat ] || echo 8001 > User.dat
+    sed -i 's/key="局域网" value="true"/key="局域网" value="false"/' 软件运行平台.exe.config
+    mono 软件运行平台.exe ;;
   download)
     shift; cd 001_part/bin/Debug/net48 && mono 捷豹系列软件下载更新.exe "$@" ;;
 esac

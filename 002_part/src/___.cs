@@ -14,7 +14,7 @@ namespace 软件运行平台
         [STAThread]
         static void Main()
         {
-            bool 局域网 = true;
+            bool 局域网 = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["局域网"]);
             if (局域网 == false)
             {
                 RequestReturn.SoftWebServicesIP = "http://localhost:3629/Web软件运行平台/Service.asmx";

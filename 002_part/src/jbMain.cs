@@ -497,7 +497,7 @@ namespace 软件运行平台
             if (cp.OK)      //更改密码；UserID, NewPassword, ConfirmPassword
             {
                 string Command = "ChangePassword";
-                string retResult = RequestReturn.SocketCommandRetry(Command, PublicFunc.CreateArgs(new string[] {txtUserID.Text.Trim(), cp.Args}), 3);
+                string retResult = RequestReturn.SocketCommandRetry(Command, PublicFunc.CreateArgs(txtUserID.Text.Trim()) + "\n" + cp.Args, 3);
 
                 string result = retResult.Substring(0, 1);
 
