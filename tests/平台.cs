@@ -15,10 +15,17 @@ public sealed class 平台 : IDisposable
 
     public 平台()
     {
-        界面线程 = new Thread(() => typeof(jbMain).Assembly.EntryPoint.Invoke(null, null));
-        界面线程.SetApartmentState(ApartmentState.STA);
-        界面线程.Start();
+        界面线程 = 运行主程序();
         主窗体 = (jbMain)等待窗体(f => f is jbMain);
+    }
+
+    public static Thread 运行主程序()
+    {
+        var 线程 = new Thread(() => typeof(jbMain).Assembly.EntryPoint.Invoke(null, null));
+        线程.SetApartmentState(ApartmentState.STA);
+        线程.IsBackground = true;
+        线程.Start();
+        return 线程;
     }
 
     public static Form 等待窗体(Func<Form, bool> 条件)
@@ -40,12 +47,12 @@ public sealed class 平台 : IDisposable
         }
     }
 
-    // 等一个消息框，按下它的按钮（Yes、No、OK），返回标题和内容
+    // 等一个消息框，按下它的按钮（Yes、No、OK；null 是第一个），返回标题和内容
     public static string 回答(string 按钮)
     {
         Form 框 = 等待窗体(f => f.GetType().Name == "MessageBoxForm");
         string 内容 = 框.Text + "：" + 框.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(框);
-        框.BeginInvoke((Action)(() => 框.Controls.OfType<Button>().First(b => b.Text == 按钮).PerformClick()));
+        框.BeginInvoke((Action)(() => 框.Controls.OfType<Button>().First(b => 按钮 == null || b.Text == 按钮).PerformClick()));
         下载测试.等待(() => !框.Visible);
         return 内容;
     }
@@ -123,7 +130,7 @@ public sealed class 平台 : IDisposable
         点击(主窗体, "btn退出");
         for (int i = 0; i < 100 && !界面线程.Join(100); i++)
         {
-            if (找窗体(f => f.GetType().Name == "MessageBoxForm") != null) 回答("Yes");
+            if (找窗体(f => f.GetType().Name == "MessageBoxForm") != null) 回答(null);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace 软件运行平台
                 sm.SoftFileList = sm.StartFile.Split('\n');
             else
             {
-                xFilesList = aryArgs[9] + "\n" + sm.StartFile.Replace("{13}","\n");
+                xFilesList = aryArgs[9].Replace("{13}","\n") + "\n" + sm.StartFile;
                 sm.SoftFileList = xFilesList.Split('\n');
             }
 
@@ -188,7 +188,7 @@ namespace 软件运行平台
             if (xSoftID.Equals("0"))                            //启动软件更新
                 xSoftDir = Application.StartupPath;
             else
-                xSoftDir = Application.StartupPath + "\\" + xSoftID;
+                xSoftDir = System.IO.Path.Combine(Application.StartupPath, xSoftID);
 
 
             string xSaveFileListName = xSoftID + ".txt";
