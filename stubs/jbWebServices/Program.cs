@@ -33,40 +33,40 @@ var 锁 = new object();
 // 回答一条命令：“11”+数据 表示完成，“10”+消息 表示拒绝
 string 执行(string 命令, string[] 参数)
 {
-    string 参数1(int i) => i < 参数.Length ? 参数[i] : "";
+    string 参数值(int i) => i < 参数.Length ? 参数[i] : "";
     switch (命令)
     {
         case "GetSoftRunList":
             return "11" + string.Join("\n", 读取("软件清单.txt"));
         case "GetAgentUserMsg":
-            string[] 客服 = 查找("客服.txt", 参数1(0));
+            string[] 客服 = 查找("客服.txt", 参数值(0));
             return 客服 == null ? "10客服ID不存在" : "11" + 客服[1] + "\n" + 客服[2];
         case "UserRegister":
-            if (参数1(0) == "" || 用户.ContainsKey(参数1(0))) return "10用户ID已被使用";
-            if (参数1(1) == "" || 参数1(1) != 参数1(2)) return "10两次输入的密码不一致";
-            if (查找("客服.txt", 参数1(3)) == null) return "10客服ID不存在";
-            用户[参数1(0)] = new[] { 参数1(1), 参数1(3) };
-            return "11" + 参数1(0);
+            if (参数值(0) == "" || 用户.ContainsKey(参数值(0))) return "10用户ID已被使用";
+            if (参数值(1) == "" || 参数值(1) != 参数值(2)) return "10两次输入的密码不一致";
+            if (查找("客服.txt", 参数值(3)) == null) return "10客服ID不存在";
+            用户[参数值(0)] = new[] { 参数值(1), 参数值(3) };
+            return "11" + 参数值(0);
         case "Login":
-            if (!用户.TryGetValue(参数1(0), out string[] 登录) || 登录[0] != 参数1(1)) return "10用户ID或密码错误";
+            if (!用户.TryGetValue(参数值(0), out string[] 登录) || 登录[0] != 参数值(1)) return "10用户ID或密码错误";
             string[] 所属 = 查找("客服.txt", 登录[1]);
             return "11" + Guid.NewGuid().ToString("N") + "\n" + 所属[1] + "\n" + 所属[2];
         case "GetSoftRunListAccredit":
             return "11" + string.Join("\n", 读取("软件清单.txt").Select(行 => 行.Split('\t')[0]).Where(编号 => 编号 != "0").Select(编号 => 编号 + "\t未购买"));
         case "ChangePassword":
-            if (!用户.ContainsKey(参数1(0))) return "10用户ID不存在";
-            if (参数1(1) == "" || 参数1(1) != 参数1(2)) return "10两次输入的密码不一致";
-            用户[参数1(0)][0] = 参数1(1);
+            if (!用户.ContainsKey(参数值(0))) return "10用户ID不存在";
+            if (参数值(1) == "" || 参数值(1) != 参数值(2)) return "10两次输入的密码不一致";
+            用户[参数值(0)][0] = 参数值(1);
             return "11";
         case "GoodIdea":
-            金点子.Add(参数1(0) + "\t" + 参数1(1));
+            金点子.Add(参数值(0) + "\t" + 参数值(1));
             return "11";
         case "GetSoftPrice":
-            string[] 价格 = 查找("价格.txt", 参数1(0));
+            string[] 价格 = 查找("价格.txt", 参数值(0));
             return 价格 == null ? "10软件不出售" : "11" + 价格[1];
         case "CreateOrder":
-            if (!用户.ContainsKey(参数1(0)) || 查找("价格.txt", 参数1(1)) == null) return "10不能生成订单";
-            订单.Add(参数1(0) + "\t" + 参数1(1));
+            if (!用户.ContainsKey(参数值(0)) || 查找("价格.txt", 参数值(1)) == null) return "10不能生成订单";
+            订单.Add(参数值(0) + "\t" + 参数值(1));
             return "11" + 订单.Count;
         default:
             return "10未知的命令：" + 命令;
