@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Threading;
 using Xunit;
 
@@ -27,11 +28,11 @@ public class 下载测试
     }
 
     // 下载清单到目标目录，结束时清单和临时目录都已删除（下载器停在“下载完成”上，由测试结束它）
-    static string 下载(string 清单名, string 清单)
+    static string 下载(string 清单名, string 清单, string 地址 = "http://localhost:3629/soft/2")
     {
         string 目标 = Path.Combine(Path.GetTempPath(), "下载目标" + Guid.NewGuid().ToString("N"), "软件");
         File.WriteAllText(Path.Combine(更新目录, 清单名 + ".txt"), 清单);
-        using (Process 下载器 = 启动下载器("http://localhost:3629/soft/2 " + 目标.Replace(" ", "<jb>") + " 示例软件 " + 清单名 + ".txt"))
+        using (Process 下载器 = 启动下载器(地址 + " " + 目标.Replace(" ", "<jb>") + " 示例软件 " + 清单名 + ".txt"))
         {
             try
             {
@@ -63,6 +64,50 @@ public class 下载测试
         using (FileStream 前半 = File.Create(Path.Combine(更新目录, "续传测试/说明.txt.jb"))) 前半.Write(源, 0, 10);
         string 目标 = 下载("续传测试", "说明.txt");
         Assert.Equal(源, File.ReadAllBytes(Path.Combine(目标, "说明.txt")));
+    }
+
+    // 本机的另一个下载服务器：空.txt 的长度是 0，其余的文件分块传送、不给出长度，两秒多才送完
+    [Fact]
+    public void 空文件和没有长度的文件也下载完成()
+    {
+        var 服务器 = new HttpListener();
+        服务器.Prefixes.Add("http://localhost:3630/");
+        服务器.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext 请求 = 服务器.GetContext();
+                    if (请求.Request.Url.LocalPath.EndsWith("/空.txt"))
+                        请求.Response.ContentLength64 = 0;
+                    else
+                    {
+                        请求.Response.SendChunked = true;
+                        for (int i = 0; i < 4; i++)
+                        {
+                            请求.Response.OutputStream.Write(new byte[1024], 0, 1024);
+                            Thread.Sleep(600);
+                        }
+                    }
+                    请求.Response.Close();
+                }
+            }
+            catch (Exception)       // 服务器已停止
+            {
+            }
+        }) { IsBackground = true }.Start();
+        try
+        {
+            string 目标 = 下载("长度测试", "空.txt\n分块.txt", "http://localhost:3630");
+            Assert.Empty(File.ReadAllBytes(Path.Combine(目标, "空.txt")));
+            Assert.Equal(4096, new FileInfo(Path.Combine(目标, "分块.txt")).Length);
+        }
+        finally
+        {
+            服务器.Stop();
+        }
     }
 
     [Fact]

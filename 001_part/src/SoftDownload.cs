@@ -201,6 +201,7 @@ namespace 捷豹系列软件下载更新
             int blockCount;
             long downloaded = 0L;
             FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
                 if (File.Exists(StrFileName))
@@ -236,7 +237,6 @@ namespace 捷豹系列软件下载更新
                     stream.Close();
                     return ex.Message;
                 }
-                HttpWebResponse response = null;
                 try
                 {
                     response = (HttpWebResponse)request.GetResponse();
@@ -251,11 +251,13 @@ namespace 捷豹系列软件下载更新
                     if (response.ContentLength == downloaded)
                     {
                         stream.Close();
+                        response.Close();
                         return "";
                     }
                     if (response.ContentLength < downloaded)
                     {
                         stream.Close();
+                        response.Close();
                         File.Delete(StrFileName);
                         return "当前下载的文件有误，准备重新下载";
                     }
@@ -282,7 +284,7 @@ namespace 捷豹系列软件下载更新
                     }
                 }
                 contentLength = response.ContentLength + downloaded;
-                this.CompletePercent = (decimal)downloaded / (decimal)contentLength;
+                this.CompletePercent = response.ContentLength > 0L ? (decimal)downloaded / (decimal)contentLength : 0M;   //空文件或服务器没给出长度时为0
                 Stream responseStream = response.GetResponseStream();
                 byte[] buffer = new byte[0x400];
                 readCount = 0;
@@ -302,7 +304,7 @@ namespace 捷豹系列软件下载更新
                     if ((now - lastTicks) >= 0x989680L)
                     {
                         this.DownSpeed = ((decimal)blockCount) / ((((decimal)(now - lastTicks - 0x989680L)) / 10000000M) + 1M);
-                        this.CompletePercent = downloaded / ((decimal)contentLength);
+                        this.CompletePercent = response.ContentLength > 0L ? downloaded / ((decimal)contentLength) : 0M;
                         lastTicks = DateTime.Now.Ticks;
                         blockCount = 0;
                     }
@@ -321,6 +323,10 @@ namespace 捷豹系列软件下载更新
             catch (System.Exception ex)
             {
                 stream.Close();
+                if (response != null)
+                {
+                    response.Close();
+                }
                 return ex.Message;
             }
         }

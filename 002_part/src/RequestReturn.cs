@@ -66,6 +66,10 @@ namespace 软件运行平台
                 {
                     Service.Timeout = Timeout * 1000;
                 }
+                else
+                {
+                    Service.Timeout = 100000;       //0 为默认的超时时间（100秒）
+                }
                 string 返回 = Encoding.BigEndianUnicode.GetString(Service.SendListen(
                     Encoding.BigEndianUnicode.GetBytes(cmdName),
                     Encoding.BigEndianUnicode.GetBytes(paraValue)));

@@ -142,7 +142,7 @@ namespace 软件运行平台
                     return "";
                 }
                 StreamReader 流 = new StreamReader(文件名, Encoding.Default);
-                捷豹客服ID = 流.ReadLine();
+                捷豹客服ID = 流.ReadLine() ?? "";
                 流.Close();
                 if (捷豹客服ID.Equals(""))
                 {

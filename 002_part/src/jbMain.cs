@@ -281,7 +281,7 @@ namespace 软件运行平台
                 string xExerVersion = sm.SoftVersion;
 
                 System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + xSoftID + "\\" + xFileName);
-                if (!versionInfo.FileVersion.Equals(xExerVersion))
+                if (!xExerVersion.Equals(versionInfo.FileVersion))
                 {
                     if (MessageBox.Show("软件版本变动，是否立即更新软件？", "软件更新", MessageBoxButtons.YesNo) == DialogResult.No) return;
                     youNeedDownLoad = true;
