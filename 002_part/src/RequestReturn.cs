@@ -11,7 +11,7 @@ namespace 软件运行平台
     public class RequestReturn
     {
         public static string SoftWebServicesIP;
-        public static 软件运行平台.drareTro.Service Service = new 软件运行平台.drareTro.Service();
+        public static jbWebServices.Service Service = new jbWebServices.Service();
         public static string 解析后的IP地址 = "";
         //软件指令（带重试）
         public static string SocketCommandRetry(string cmdName, string paraValue, int RetryTimes)

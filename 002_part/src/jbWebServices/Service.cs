@@ -1,4 +1,4 @@
-namespace 软件运行平台.drareTro {
+namespace 软件运行平台.jbWebServices {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Xml.Serialization;
