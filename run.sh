@@ -25,10 +25,10 @@ case "${1:-test}" in
       while read -r total errors failed; do echo; echo "$((total - errors - failed)) passed, $((errors + failed)) failed"; done
     exit $status ;;
   platform)
-    cd 002_part/bin/Debug/net48
+    cd 软件运行平台/bin/Debug/net48
     [ -f User.dat ] || echo 8001 > User.dat
     sed -i 's/key="局域网" value="true"/key="局域网" value="false"/' 软件运行平台.exe.config
     mono 软件运行平台.exe ;;
   download)
-    shift; cd 001_part/bin/Debug/net48 && mono 捷豹系列软件下载更新.exe "$@" ;;
+    shift; cd 捷豹系列软件下载更新/bin/Debug/net48 && mono 捷豹系列软件下载更新.exe "$@" ;;
 esac

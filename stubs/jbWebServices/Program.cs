@@ -18,7 +18,7 @@ void 发布目录(string 路径, string 目录) => app.UseStaticFiles(new Static
     FileProvider = new PhysicalFileProvider(Path.GetFullPath(Path.Combine(根目录, 目录))),
     ServeUnknownFileTypes = true
 });
-发布目录("/soft/0", "../../002_part/bin/Debug/net48");
+发布目录("/soft/0", "../../软件运行平台/bin/Debug/net48");
 发布目录("/soft/2", "../示例软件/bin/Debug/net48");
 发布目录("/soft", "soft");
 
