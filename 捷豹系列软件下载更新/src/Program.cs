@@ -29,16 +29,13 @@ namespace 捷豹系列软件下载更新
                     return;
                 }
                 StreamReader reader = new StreamReader(path);
-                string str2 = reader.ReadToEnd();
+                string fileList = reader.ReadToEnd();
                 reader.Close();
-                if (str2.Equals(""))
+                if (fileList.Equals(""))
                 {
                     return;
                 }
-                string str3 = str2.Replace("\r", "").Trim();
-
-                char[] separator = new char[] { '\n' };
-                PublicFunc.arrDownFile = str3.Split(separator);
+                PublicFunc.arrDownFile = fileList.Replace("\r", "").Trim().Split('\n');
             }
             catch(Exception)
             {

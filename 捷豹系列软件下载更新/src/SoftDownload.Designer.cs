@@ -180,6 +180,5 @@ namespace 捷豹系列软件下载更新
         private decimal DownSpeed;  
         private string RunErrorStr = "";  
         private int FileIndex;
-        private string 当前正在下载的文件 = "";  
     }
 }

@@ -25,8 +25,7 @@ namespace 捷豹系列软件下载更新
             if (!this.Downloading)
             {
                 this.Downloading = true;
-                ThreadStart method = new ThreadStart(this.WatchDownload);
-                Thread thread = new Thread(method);
+                Thread thread = new Thread(this.WatchDownload);
                 thread.Priority = ThreadPriority.Normal;
                 thread.Start();
             }
@@ -130,7 +129,7 @@ namespace 捷豹系列软件下载更新
                     else
                     {
                         this.RunErrorStr = errorMsg;
-                        Thread.Sleep(0x3e8);
+                        Thread.Sleep(1000);
                         continue;
                     }
                 }
@@ -172,7 +171,7 @@ namespace 捷豹系列软件下载更新
                     catch (System.Exception ex)
                     {
                         this.RunErrorStr = "更新文件出错：" + ex.Message;
-                        Thread.Sleep(0x3e8);
+                        Thread.Sleep(1000);
                     }
                 }
             }
@@ -213,7 +212,6 @@ namespace 捷豹系列软件下载更新
                 else
                 {
                     stream = new FileStream(StrFileName, FileMode.Create);
-                    downloaded = 0L;
                 }
             }
             catch (System.Exception ex)
@@ -284,12 +282,11 @@ namespace 捷豹系列软件下载更新
                     }
                 }
                 contentLength = response.ContentLength + downloaded;
-                this.CompletePercent = response.ContentLength > 0L ? (decimal)downloaded / (decimal)contentLength : 0M;   //空文件或服务器没给出长度时为0
+                this.CompletePercent = response.ContentLength > 0L ? (decimal)downloaded / contentLength : 0M;   //空文件或服务器没给出长度时为0
                 Stream responseStream = response.GetResponseStream();
-                byte[] buffer = new byte[0x400];
-                readCount = 0;
+                byte[] buffer = new byte[1024];
                 lastTicks = DateTime.Now.Ticks;
-                readCount = responseStream.Read(buffer, 0, 0x400);
+                readCount = responseStream.Read(buffer, 0, 1024);
                 blockCount = 0;
                 this.DownSpeed = 0M;
                 while (readCount > 0)
@@ -301,15 +298,15 @@ namespace 捷豹系列软件下载更新
                     downloaded += readCount;
                     blockCount++;
                     long now = DateTime.Now.Ticks;
-                    if ((now - lastTicks) >= 0x989680L)
+                    if (now - lastTicks >= TimeSpan.TicksPerSecond)
                     {
-                        this.DownSpeed = ((decimal)blockCount) / ((((decimal)(now - lastTicks - 0x989680L)) / 10000000M) + 1M);
-                        this.CompletePercent = response.ContentLength > 0L ? downloaded / ((decimal)contentLength) : 0M;
+                        this.DownSpeed = blockCount / ((decimal)(now - lastTicks - TimeSpan.TicksPerSecond) / TimeSpan.TicksPerSecond + 1M);
+                        this.CompletePercent = response.ContentLength > 0L ? downloaded / (decimal)contentLength : 0M;
                         lastTicks = DateTime.Now.Ticks;
                         blockCount = 0;
                     }
                     stream.Write(buffer, 0, readCount);
-                    readCount = responseStream.Read(buffer, 0, 0x400);
+                    readCount = responseStream.Read(buffer, 0, 1024);
                 }
                 stream.Close();
                 responseStream.Close();
@@ -340,7 +337,7 @@ namespace 捷豹系列软件下载更新
 
         private void SoftDownload_Load(object sender, EventArgs e)
         {
-            this.pgb下载进度.Maximum = 0x3e8;
+            this.pgb下载进度.Maximum = 1000;
             this.pgb下载进度.Minimum = 0;
             this.txt软件名称.Text = PublicFunc.SoftName;
         }
