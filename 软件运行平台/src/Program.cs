@@ -41,7 +41,7 @@ namespace 软件运行平台
             }
             catch (Exception e) { }
 
-            软件运行平台.jbMain 桌面 = new jbMain();
+            jbMain 桌面 = new jbMain();
             if (桌面.GetSoftRunList(捷豹客服ID))
             {
                 if (!捷豹客服ID.Equals(""))
@@ -109,23 +109,23 @@ namespace 软件运行平台
                 {
                     PhysicalAddress address = adapter.GetPhysicalAddress();
                     byte[] bytes = address.GetAddressBytes();
-                    string sss = "";
+                    string mac = "";
                     for (int i = 0; i < bytes.Length; i++)
                     {
-                        if (sss.Equals(""))
+                        if (mac.Equals(""))
                         {
-                            sss = bytes[i].ToString("X2");
+                            mac = bytes[i].ToString("X2");
                         }
                         else
                         {
-                            sss = sss + bytes[i].ToString("X2");
+                            mac = mac + bytes[i].ToString("X2");
                         }
                         if (i != bytes.Length - 1)
                         {
-                            sss = sss + "-";
+                            mac = mac + "-";
                         }
                     }
-                    return sss;
+                    return mac;
                 }
             }
             return "";

@@ -53,8 +53,7 @@ namespace 软件运行平台
                     if (解析后的IP地址.Equals(""))//说明没解析过
                     {
                         IPAddress[] addresslist = System.Net.Dns.GetHostAddresses(域名);
-                        System.Net.IPAddress ipport = addresslist[0];
-                        解析后的IP地址 = ipport.ToString();
+                        解析后的IP地址 = addresslist[0].ToString();
                     }
                     Service.Url = SoftWebServicesIP.Replace(域名, 解析后的IP地址);
                 }
@@ -70,10 +69,9 @@ namespace 软件运行平台
                 {
                     Service.Timeout = 100000;       //0 为默认的超时时间（100秒）
                 }
-                string 返回 = Encoding.BigEndianUnicode.GetString(Service.SendListen(
+                return Encoding.BigEndianUnicode.GetString(Service.SendListen(
                     Encoding.BigEndianUnicode.GetBytes(cmdName),
                     Encoding.BigEndianUnicode.GetBytes(paraValue)));
-                return 返回;
             }
             catch (Exception e)
             {

@@ -114,7 +114,7 @@ namespace 软件运行平台
             //处理每条记录
             string[] arawValue = allValue.Split('\n');
 
-            jbMain.SoftMsg sm = new jbMain.SoftMsg();
+            SoftMsg sm;
             ListViewItem newitem;
             lvSoftware.Items.Clear();
             for (int i = 0; i < arawValue.Length; i++)
@@ -143,21 +143,21 @@ namespace 软件运行平台
                     string xVersion = sm.SoftVersion;
                     string xFileName = sm.StartFile;
 
-                    bool mm = false;
+                    bool needUpdate = false;
 
                     try
                     {
                         System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + xFileName);
 
                         if (!versionInfo.FileVersion.Equals(xVersion))
-                            mm = true;
+                            needUpdate = true;
                     }
                     catch (Exception)
                     {
-                        mm = true;
+                        needUpdate = true;
                     }
 
-                    if (mm)
+                    if (needUpdate)
                     {
                         if (MessageBox.Show("运行平台版本变动，是否立即更新？", "运行平台更新", MessageBoxButtons.YesNo) == DialogResult.No)
                             return false;
