@@ -92,10 +92,9 @@ namespace 软件运行平台
             }
             return 参数;
         }
-        //获取有限物理地址--------------------------------------------------
-        public static string ShowNetworkInterfaces()
+        //获取有线物理地址--------------------------------------------------
+        public static string GetMacAddress()
         {
-            IPGlobalProperties computerProperties = IPGlobalProperties.GetIPGlobalProperties();
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
 
             if (nics == null || nics.Length < 1)

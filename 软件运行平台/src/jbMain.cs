@@ -388,7 +388,7 @@ namespace 软件运行平台
                 return;
             }
 
-            PublicFunc.MacAddress = PublicFunc.ShowNetworkInterfaces();         //获取本机网络适配器的ID
+            PublicFunc.MacAddress = PublicFunc.GetMacAddress();         //获取本机网络适配器的ID
             if (PublicFunc.MacAddress.Equals(""))
             {
                 MessageBox.Show("没有检测到网卡", "登录失败");
